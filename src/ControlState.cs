@@ -1,0 +1,11 @@
+[System.Serializable]
+public enum ControlState
+{
+	WaitingForFirstTouch,
+	WaitingForSecondTouch,
+	MovingCharacter,
+	WaitingForMovement,
+	ZoomingCamera,
+	RotatingCamera,
+	WaitingForNoFingers,
+};
