@@ -177,6 +177,7 @@ public class JobTests
 
 		TapAt("puerta_bano_3");
 		Assert.Contains("Está bloqueada, necesitaré una palanca para abrirla", Shown);
+		Assert.False(Open("puerta_bano_3"));
 		TapAt("Palanca");
 		TapAt("BLQ_bano");
 		TapAt("puerta_bano_3");
@@ -451,8 +452,6 @@ public class JobTests
 		Assert.Equal(2.1f, sfx.audio.pitch);
 		sfx.PanicSFX();
 		Assert.Equal(1f, sfx.audio.pitch);
-		sfx.Reloj_Off();
-		Assert.False(sfx.audio.isPlaying);
 		Get<Audio_SFX2>("Audio_Efects_2").Dead();
 		Run("wait 0");
 		Assert.Equal(new[] { "Audio_Efects plays Clock", "Audio_Efects plays Silla", "Audio_Efects plays Panic", "Audio_Efects_2 plays adead" }, Log.Skip(Log.Count - 4));

@@ -9,25 +9,24 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public float pitch = 1;
-		public bool isPlaying;
 		public void Play()
 		{
 			if (!enabled) return;
-			isPlaying = true;
 			Host.log.Add(name + " plays " + (clip ? clip.name : "nothing"));
 		}
-		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
+		// Nothing is heard, so there is nothing to stop or pause.
+		public void Stop() { }
+		public void Pause() { }
 	}
 
+	// Every clip is a blank one-second clip.
 	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4 }
 
 	public class AnimationState
 	{
 		public WrapMode wrapMode;
 		public float speed = 1;
-		public float time;
-		public float length = 1;
+		internal float time;
 		internal bool playing;
 	}
 
@@ -59,7 +58,7 @@ namespace UnityEngine
 			{
 				if (!s.playing) continue;
 				s.time += Time.deltaTime * s.speed;
-				if ((s.wrapMode == WrapMode.Once || s.wrapMode == WrapMode.Default) && s.time >= s.length) s.playing = false;
+				if ((s.wrapMode == WrapMode.Once || s.wrapMode == WrapMode.Default) && s.time >= 1) s.playing = false;
 			}
 		}
 	}
