@@ -14,11 +14,14 @@ public static class Levels
 		Host.AddLevel("Level_1", BuildLevel1);
 	}
 
+	static readonly Type[] Assets = { typeof(AudioClip), typeof(AnimationClip), typeof(GUISkin), typeof(Texture2D) };
+
+	// Adds a component and fills its art and sound fields with blank assets named after them.
 	static T Add<T>(GameObject go) where T : Component
 	{
 		T c = go.AddComponent<T>();
 		foreach (FieldInfo f in typeof(T).GetFields())
-			if (f.GetValue(c) == null && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType) && !typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(GameObject))
+			if (f.GetValue(c) == null && Array.IndexOf(Assets, f.FieldType) >= 0)
 			{
 				UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(f.FieldType);
 				asset.name = f.Name;
@@ -203,10 +206,9 @@ public static class Levels
 		Door<Doorcelda>("Door_Pasillo");
 		Door<Doorreja>("Puerta_rejas1", "BLQ_Rejilla_1");
 		Door<Doorreja>("Puerta_rejas2", "BLQ_Rejilla_2");
-		Door<DoorBigR>("Puerta_grandeR", "BLQ_Oficina");
+		float big = Door<DoorBigR>("Puerta_grandeR").transform.position.x;
 		Door<DoorBigL>("Puerta_grandeL");
-		GameObject.Find("BLQ_Oficina").GetComponent<Collider>().size = new Vector3(9, 1, 0.2f);
-		GameObject.Find("BLQ_Oficina").transform.position += new Vector3(2, 0, 0);
+		Box(Obj("BLQ_Oficina", big + 2, -0.7f)).size = new Vector3(9, 1, 0.2f);
 		foreach (int n in new[] { 1, 2, 4, 5 }) Door<DoorBano>("puerta_bano_" + n);
 		foreach (int n in new[] { 8, 9, 10, 12 }) Door<DoorBanoL>("puerta_bano_" + n);
 		Door<Doorpalanca>("puerta_bano_3", "BLQ_bano");
