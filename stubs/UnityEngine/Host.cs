@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Component> components = new List<Component>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		internal static readonly List<Object> pendingDestroy = new List<Object>();
+		internal static readonly List<GameObject> pendingDestroy = new List<GameObject>();
 		internal static readonly List<string> levelNames = new List<string>();
 		static readonly List<Action> builders = new List<Action>();
 		static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
@@ -92,11 +92,7 @@ namespace UnityEngine
 			used.Clear();
 			foreach (MonoBehaviour b in Behaviours())
 				if (Runs(b)) { GUI.skin = null; Send(b, "OnGUI"); }
-			foreach (Object o in pendingDestroy.ToArray())
-			{
-				if (o is GameObject go) Remove(go);
-				else if (o is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); components.Remove(c); }
-			}
+			foreach (GameObject o in pendingDestroy.ToArray()) Remove(o);
 			pendingDestroy.Clear();
 			if (pendingLevel is int level) { pendingLevel = null; Load(level); }
 		}
@@ -122,7 +118,6 @@ namespace UnityEngine
 			foreach (Component c in o.components) { c.destroyed = true; components.Remove(c); }
 			objects.Remove(o);
 			coroutines.RemoveAll(c => c.owner.gameObject == o);
-			touching.RemoveWhere(p => p.Item1.gameObject == o || p.Item2.gameObject == o);
 		}
 
 		internal static void Wake(Component c)

@@ -12,13 +12,10 @@ namespace UnityEngine
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
-		public static void Destroy(Object obj) { if (obj) Host.pendingDestroy.Add(obj); }
+		// The scripts destroy and keep whole objects only.
+		public static void Destroy(Object obj) { if (obj) Host.pendingDestroy.Add((GameObject)obj); }
 
-		public static void DontDestroyOnLoad(Object obj)
-		{
-			GameObject go = obj as GameObject ?? ((Component)obj).gameObject;
-			go.keep = true;
-		}
+		public static void DontDestroyOnLoad(Object obj) { ((GameObject)obj).keep = true; }
 
 		public static bool operator ==(Object a, Object b)
 		{
