@@ -54,7 +54,9 @@ public static class Commands
 				Wait(F(1));
 				break;
 			case "goto":
-				GameObject target = GameObject.Find(line.Trim().Substring(5).Trim());
+				string name = line.Trim().Substring(5).Trim();
+				GameObject target = GameObject.Find(name);
+				if (target == null) { Console.WriteLine("no object named " + name); break; }
 				Transform player = GameObject.FindWithTag("Player").transform;
 				player.position = target.transform.position - new Vector3(0, 0, 1.5f);
 				player.rotation = Quaternion.identity;

@@ -400,6 +400,8 @@ public class JobTests
 		TapAt("Documento_2");
 		TapAt("Botiquin");
 		Menu.Dps_Gusanus();
+		Run("drag 80 300 80 560 0.5");
+		Assert.False(Menu.Menu_On);
 		Press("Menu");
 		Assert.Contains("Vida: 90", Shown);
 		Assert.Contains("Llave de la celda 320", Shown);

@@ -167,7 +167,7 @@ namespace UnityEngine
 	{
 		Vector3 target;
 		bool hasTarget;
-		public Vector3 destination { get { return target; } set { target = value; hasTarget = true; } }
+		public Vector3 destination { set { target = value; hasTarget = true; } }
 
 		internal void Move()
 		{

@@ -7,7 +7,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		internal static double now;
-		public static float time { get { return (float)now; } }
 		public static float deltaTime { get; internal set; }
 		public static float timeScale = 1;
 	}
@@ -30,8 +29,8 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get; internal set; } = 1000;
-		public static int height { get; internal set; } = 600;
+		public static int width { get; } = 1000;
+		public static int height { get; } = 600;
 	}
 
 	public static class Application

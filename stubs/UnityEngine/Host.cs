@@ -36,7 +36,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			objects.Clear(); components.Clear(); coroutines.Clear(); pendingDestroy.Clear();
-			levelNames.Clear(); builders.Clear(); touching.Clear(); log.Clear(); drawn.Clear();
+			levelNames.Clear(); builders.Clear(); touching.Clear(); log.Clear(); drawn.Clear(); downAt.Clear();
 			pendingLevel = null; quit = false; frame = 0;
 			Time.now = 0; Time.timeScale = 1; Time.deltaTime = 0;
 			Input.touches = new Touch[0];
@@ -44,8 +44,6 @@ namespace UnityEngine
 		}
 
 		public static void AddLevel(string name, Action build) { levelNames.Add(name); builders.Add(build); }
-
-		public static void SetScreen(int width, int height) { Screen.width = width; Screen.height = height; }
 
 		public static void SetTouches(params Touch[] touches) { Input.touches = touches; }
 
@@ -74,6 +72,7 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.now += Time.deltaTime;
+			foreach (Touch t in Input.touches) if (t.phase == TouchPhase.Began) downAt[t.fingerId] = t.position;
 			foreach (MonoBehaviour b in Behaviours()) if (Runs(b)) Begin(b);
 			Triggers();
 			foreach (MonoBehaviour b in Behaviours())
@@ -189,16 +188,21 @@ namespace UnityEngine
 		}
 
 		// GUI: each box and button of the frame is kept; a button is pressed by a touch of this frame
-		// that ends inside it (GUI y runs down from the top, touch y up from the bottom), and the touch
-		// is then used up, as Unity's GUI uses the event, so that no button drawn after it sees it.
+		// that ends inside it and went down inside it (GUI y runs down from the top, touch y up from
+		// the bottom), and the touch is then used up, as Unity's GUI uses the event, so that no button
+		// drawn after it sees it. Where each finger went down is kept.
 		static readonly HashSet<int> used = new HashSet<int>();
+		static readonly Dictionary<int, Vector2> downAt = new Dictionary<int, Vector2>();
+
+		static bool Inside(Rect rect, Vector2 point) { return rect.Contains(point.x, Screen.height - point.y); }
 
 		internal static bool Draw(string kind, string text, Rect rect)
 		{
 			drawn.Add(new Drawn { kind = kind, text = text, skin = GUI.skin ? GUI.skin.name : "", rect = rect });
 			if (kind != "button") return false;
 			foreach (Touch t in Input.touches)
-				if (t.phase == TouchPhase.Ended && rect.Contains(t.position.x, Screen.height - t.position.y) && used.Add(t.fingerId)) return true;
+				if (t.phase == TouchPhase.Ended && Inside(rect, t.position) && downAt.TryGetValue(t.fingerId, out Vector2 down) && Inside(rect, down)
+					&& used.Add(t.fingerId)) return true;
 			return false;
 		}
 	}

@@ -111,15 +111,13 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public override string name { get { return gameObject.name; } }
+		public string tag { get { return gameObject.tag; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Camera camera { get { return gameObject.camera; } }
-		public Renderer renderer { get { return gameObject.renderer; } }
-		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
 	}
 
 	public class Behaviour : Component
