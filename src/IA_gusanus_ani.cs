@@ -81,9 +81,12 @@ public class IA_gusanus_ani : MonoBehaviour {
 	 if ( distance <= LineaBusqueda && distance >= LineaAtaque && animation.IsPlaying("Gusanus_Atack") == false){
 	animation.CrossFade ("Gusanus_Walk");
 	AudioSource MyTransformSource = GetComponent<AudioSource>();
+	// The steps start only when the clip changes, so they play through instead of restarting each frame.
+	if (MyTransformSource.clip != Gusanus_pasos2){
 	MyTransformSource.clip = Gusanus_pasos2;
 	MyTransformSource.Pause();
 	MyTransformSource.Play();
+	}
 	
 	
 	
@@ -101,9 +104,12 @@ public class IA_gusanus_ani : MonoBehaviour {
 	
 	AudioSource MyTransformSource2 = GetComponent<AudioSource>();
 	animation.CrossFade ("Gusanus_Idle");
+	// As with the steps, the idle sound starts only when the clip changes.
+	if (MyTransformSource2.clip != Gusanus_Idle_Clip){
 	MyTransformSource2.clip = Gusanus_Idle_Clip;
 	MyTransformSource2.Pause();
 	MyTransformSource2.Play();
+	}
 	}
 	}
  

@@ -24,6 +24,9 @@ public class ObliqueNear : MonoBehaviour {
 	}
 	
 	void OnPreCull() {
+	    // Each frame starts from the camera's own perspective, so a change of field of view or
+	    // aspect is taken up.
+	    camera.ResetProjectionMatrix();
 	    Matrix4x4 projMatrix = camera.projectionMatrix;
 	    Matrix4x4 worldToCamMatrix = camera.worldToCameraMatrix;
 	 	

@@ -315,17 +315,20 @@ public class texto_1 : MonoBehaviour {
 	}
 	
 	
+	private int Levantados;
+	
 	/// <summary>
 	/// Lowers Texto_On at once so more finger lifts in the next 4 seconds still start new runs,
-	/// each waiting its own 4 seconds. Only the touch-cleared flags are reset here; timer-driven
-	/// flags are left to their own coroutines.
+	/// each waiting its own 4 seconds; only the run of the last lift clears. Only the touch-cleared
+	/// flags are reset here; timer-driven flags are left to their own coroutines.
 	/// </summary>
 	public IEnumerator TextOff()
 	{
+		int Mio = ++Levantados;
 		Texto_On = false;
 		yield return new WaitForSeconds (4);
-		// Flags set within the wait are also cleared when it ends, so a new prompt can vanish
-		// early.
+		// A later lift has its own run, so a prompt set within the wait keeps its 4 seconds.
+		if (Mio != Levantados) yield break;
 		Puerta_Cerrada = false;
 		Puerta_llave = false;
 		Puerta_Open = false;
@@ -591,7 +594,7 @@ public class texto_1 : MonoBehaviour {
 		{
 			Texto_On = true;
 			
-			GUI.Box (new Rect (Screen.width /2 - 100 , Screen.height - 100, 200,30), "You get the key from the asylum");
+			GUI.Box (new Rect (Screen.width /2 - 100 , Screen.height - 100, 200,30), "You have the map of the asylum");
 		}
 		
 		if(Intro_1 == true)

@@ -329,11 +329,13 @@ public class JobTests
 		Animation worm = Get<Enemi_tiger_1>("Enemigos").Loik_1.GetComponent<Animation>();
 		Wait(0.1f);
 		Assert.True(worm.IsPlaying("Gusanus_Idle"));
+		Assert.Equal(1, Count("Loik_1 plays Gusanus_Idle_Clip"));
 		Transform loik = worm.transform;
 		GameObject.Find("MiPlayer").transform.position = loik.position - new Vector3(6, 0, 0);
 		Vector3 start = loik.position;
 		Wait(0.5f);
 		Assert.True(worm.IsPlaying("Gusanus_Walk"));
+		Assert.Equal(1, Count("Loik_1 plays Gusanus_pasos2"));
 		Assert.True(loik.position.x < start.x);
 		Assert.True(Until(() => worm.IsPlaying("Gusanus_Atack"), 5));
 		Wait(2);
@@ -486,6 +488,10 @@ public class JobTests
 		Matrix4x4 p = eye.GetComponent<Camera>().projectionMatrix;
 		Assert.Equal(new[] { 0f, -3.4701f, 1f, -3.4701f }, new[] { p[2], p[6], p[10], p[14] }.Select(v => (float)System.Math.Round(v, 4)));
 		Assert.Equal(new[] { 1.0392f, 1.7321f, -1f }, new[] { p[0], p[5], p[11] }.Select(v => (float)System.Math.Round(v, 4)));
+		// Turned upright, the screen's aspect is taken up on the next frame.
+		Host.SetScreen(600, 1000);
+		Host.Frame(Commands.Step);
+		Assert.Equal(2.8868f, (float)System.Math.Round(eye.GetComponent<Camera>().projectionMatrix[0], 4));
 	}
 
 	[Fact]

@@ -111,6 +111,8 @@ namespace UnityEngine
 			set { custom = true; projection = value; }
 		}
 
+		public void ResetProjectionMatrix() { custom = false; }
+
 		public Matrix4x4 worldToCameraMatrix
 		{
 			get

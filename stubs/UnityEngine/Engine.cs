@@ -29,8 +29,8 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get; } = 1000;
-		public static int height { get; } = 600;
+		public static int width { get; internal set; } = 1000;
+		public static int height { get; internal set; } = 600;
 	}
 
 	public static class Application

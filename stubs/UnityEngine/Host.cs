@@ -41,11 +41,14 @@ namespace UnityEngine
 			Time.now = 0; Time.timeScale = 1; Time.deltaTime = 0;
 			Input.touches = new Touch[0];
 			GUI.skin = null;
+			SetScreen(1000, 600);
 		}
 
 		public static void AddLevel(string name, Action build) { levelNames.Add(name); builders.Add(build); }
 
 		public static void SetTouches(params Touch[] touches) { Input.touches = touches; }
+
+		public static void SetScreen(int width, int height) { Screen.width = width; Screen.height = height; }
 
 		// The log lines written since the last call.
 		public static List<string> TakeLog()
