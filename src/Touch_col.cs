@@ -76,117 +76,117 @@ public class Touch_col : MonoBehaviour
 	/// </summary>
 	public virtual void Celda_330()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_330").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_330").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_320()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_320").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_320").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_324()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_324").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_324").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_326()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_326").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_326").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_none()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_none").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_none").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_332()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_332").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_332").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_308()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_308").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_308").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_316()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_316").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_316").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_301()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_301").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_301").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_302()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_302").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_302").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_309()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_309").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_309").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_307()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_307").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_307").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_312()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_312").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_312").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_314()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_314").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_314").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_333()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_333").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_333").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_335()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_335").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_335").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_325()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_325").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_325").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_327()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_327").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_327").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_315()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_315").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_315").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Celda_331()
 	{
-		((Doorcelda)GameObject.Find("Door_celda_331").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_celda_331").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Puerta_rejas1()
 	{
-		((Doorreja)GameObject.Find("Puerta_rejas1").GetComponent<Doorreja>()).Door();
+		GameObject.Find("Puerta_rejas1").GetComponent<Doorreja>().Door();
 	}
 
 	public virtual void Puerta_rejas2()
 	{
-		((Doorreja)GameObject.Find("Puerta_rejas2").GetComponent<Doorreja>()).Door();
+		GameObject.Find("Puerta_rejas2").GetComponent<Doorreja>().Door();
 	}
 
 	public virtual void Puerta_BigR()
 	{
-		((DoorBigR)GameObject.Find("Puerta_grandeR").GetComponent<DoorBigR>()).Door();
+		GameObject.Find("Puerta_grandeR").GetComponent<DoorBigR>().Door();
 	}
 
 	/// <summary>
@@ -195,22 +195,22 @@ public class Touch_col : MonoBehaviour
 	/// </summary>
 	public virtual void Desktop()
 	{
-		((Escritorio)GameObject.Find("Estante_Run").GetComponent<Escritorio>()).OpenDesktop();
+		GameObject.Find("Estante_Run").GetComponent<Escritorio>().OpenDesktop();
 	}
 
 	public virtual void Puerta_BigL()
 	{
-		((DoorBigL)GameObject.Find("Puerta_grandeL").GetComponent<DoorBigL>()).Door();
+		GameObject.Find("Puerta_grandeL").GetComponent<DoorBigL>().Door();
 	}
 
 	public virtual void Door_Room_2()
 	{
-		((Doorcelda)GameObject.Find("Door_Room_2").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_Room_2").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Door_Pasillo()
 	{
-		((Doorcelda)GameObject.Find("Door_Pasillo").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_Pasillo").GetComponent<Doorcelda>().Door();
 	}
 
 	/// <summary>
@@ -219,47 +219,47 @@ public class Touch_col : MonoBehaviour
 	/// </summary>
 	public virtual void Door_Palanca()
 	{
-		((Doorpalanca)GameObject.Find("puerta_bano_3").GetComponent<Doorpalanca>()).Door();
+		GameObject.Find("puerta_bano_3").GetComponent<Doorpalanca>().Door();
 	}
 
 	public virtual void Door_Room_1()
 	{
-		((Doorcelda)GameObject.Find("Door_Room_1").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_Room_1").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Door_2_floor()
 	{
-		((Doorcelda)GameObject.Find("Door_2_floor").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_2_floor").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Door_Room_4()
 	{
-		((Doorcelda)GameObject.Find("Door_Room_4").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_Room_4").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void Door_Room_3()
 	{
-		((Doorcelda)GameObject.Find("Door_Room_3").GetComponent<Doorcelda>()).Door();
+		GameObject.Find("Door_Room_3").GetComponent<Doorcelda>().Door();
 	}
 
 	public virtual void puerta_bano_1()
 	{
-		((DoorBano)GameObject.Find("puerta_bano_1").GetComponent<DoorBano>()).Door();
+		GameObject.Find("puerta_bano_1").GetComponent<DoorBano>().Door();
 	}
 
 	public virtual void puerta_bano_2()
 	{
-		((DoorBano)GameObject.Find("puerta_bano_2").GetComponent<DoorBano>()).Door();
+		GameObject.Find("puerta_bano_2").GetComponent<DoorBano>().Door();
 	}
 
 	public virtual void puerta_bano_4()
 	{
-		((DoorBano)GameObject.Find("puerta_bano_4").GetComponent<DoorBano>()).Door();
+		GameObject.Find("puerta_bano_4").GetComponent<DoorBano>().Door();
 	}
 
 	public virtual void puerta_bano_5()
 	{
-		((DoorBano)GameObject.Find("puerta_bano_5").GetComponent<DoorBano>()).Door();
+		GameObject.Find("puerta_bano_5").GetComponent<DoorBano>().Door();
 	}
 
 	/// <summary>
@@ -267,29 +267,26 @@ public class Touch_col : MonoBehaviour
 	/// </summary>
 	public virtual void puerta_bano_8()
 	{
-		((DoorBanoL)GameObject.Find("puerta_bano_8").GetComponent<DoorBanoL>()).Door();
+		GameObject.Find("puerta_bano_8").GetComponent<DoorBanoL>().Door();
 	}
 
 	public virtual void puerta_bano_9()
 	{
-		((DoorBanoL)GameObject.Find("puerta_bano_9").GetComponent<DoorBanoL>()).Door();
+		GameObject.Find("puerta_bano_9").GetComponent<DoorBanoL>().Door();
 	}
 
 	public virtual void puerta_bano_10()
 	{
-		((DoorBanoL)GameObject.Find("puerta_bano_10").GetComponent<DoorBanoL>()).Door();
+		GameObject.Find("puerta_bano_10").GetComponent<DoorBanoL>().Door();
 	}
 
 	public virtual void puerta_bano_12()
 	{
-		((DoorBanoL)GameObject.Find("puerta_bano_12").GetComponent<DoorBanoL>()).Door();
+		GameObject.Find("puerta_bano_12").GetComponent<DoorBanoL>().Door();
 	}
 
 	public virtual void Update()
 	{
-		// flag is never changed, so every "== flag" test below is the same as testing the field
-		// for true.
-		bool flag = true;
 		// Only a single-finger touch is handled; with two or more fingers down nothing is picked
 		// up or opened.
 		if (Input.touchCount == 1)
@@ -316,31 +313,31 @@ public class Touch_col : MonoBehaviour
 						// Destroy is deferred to the end of the frame, so raycastHit.transform
 						// stays valid for every later name and tag test in this pass.
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).ItemLinterna());
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).Linterna_I.active = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Linterna_1 = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().ItemLinterna());
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().Linterna_I.active = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Linterna_1 = true;
 					}
 					if (raycastHit.transform.tag == "Linterna_UV")
 					{
 						seleccionado = raycastHit.transform;
 						BotonlinternaUV.active = true;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).Linterna_I_UV.active = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).ItemLinterna_UV());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Linterna_2 = true;
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().Linterna_I_UV.active = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().ItemLinterna_UV());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Linterna_2 = true;
 					}
 					if (raycastHit.transform.tag == "Documentos")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).Documentos.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).ItemDocs());
-						((Bloqueo_Final)GameObject.Find("Bloqueo_Final").GetComponent<Bloqueo_Final>()).Documentos = ((Bloqueo_Final)GameObject.Find("Bloqueo_Final").GetComponent<Bloqueo_Final>()).Documentos + 1;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Docus = true;
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Doc_Count = ((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Doc_Count + 1;
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().Documentos.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().ItemDocs());
+						GameObject.Find("Bloqueo_Final").GetComponent<Bloqueo_Final>().Documentos = GameObject.Find("Bloqueo_Final").GetComponent<Bloqueo_Final>().Documentos + 1;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Docus = true;
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Doc_Count = GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Doc_Count + 1;
 					}
 					if (raycastHit.transform.name == "Palanca")
 					{
@@ -349,10 +346,10 @@ public class Touch_col : MonoBehaviour
 						// BLQ_bano blocker and puerta_bano_3 further down.
 						DoorPalanca = true;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).palanca.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).ItempalancaON());
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).palanca_On = true;
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().palanca.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().ItempalancaON());
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().palanca_On = true;
 					}
 					// The map pickup sets flags on texto_1 and the menu directly instead of
 					// starting a message coroutine like the other items.
@@ -360,28 +357,28 @@ public class Touch_col : MonoBehaviour
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Mapa = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Mapa_Item = true;
+						GameObject.Find("Textos").GetComponent<texto_1>().Mapa = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Mapa_Item = true;
 					}
 					// The desk opens only after llave_antigua has set Antigua; without it the next
 					// block marks the lock message instead.
-					if (raycastHit.transform.name == "Cerradura_antigua" && Antigua == flag)
+					if (raycastHit.transform.name == "Cerradura_antigua" && Antigua == true)
 					{
 						Desktop();
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).DeskRun());
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().DeskRun());
 					}
 					// Without the old key, tapping the lock only sets Cerradura_A so the text
 					// component can show its message.
 					if (raycastHit.transform.name == "Cerradura_antigua" && !Antigua)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Cerradura_A = true;
+						GameObject.Find("Textos").GetComponent<texto_1>().Cerradura_A = true;
 					}
 					// The red button hands off to Boton_On.Evento on the Boton_red object,
 					// whatever the tagged collider is.
 					if (raycastHit.transform.tag == "Boton_Rojo")
 					{
-						((Boton_On)GameObject.Find("Boton_red").GetComponent<Boton_On>()).Evento();
+						GameObject.Find("Boton_red").GetComponent<Boton_On>().Evento();
 					}
 					// Every key pickup follows the same steps: destroy the key, set its flag, play
 					// the sound, show the spinning key icon, start its message and set the menu
@@ -393,110 +390,110 @@ public class Touch_col : MonoBehaviour
 						// Key flags on this component are never cleared here; once a key is
 						// picked, its blocker and door stay usable for the rest of the scene.
 						Cel_320 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_320());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_320 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_320());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_320 = true;
 					}
 					if (raycastHit.transform.name == "llave_325")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Cel_325 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_325());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_325 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_325());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_325 = true;
 					}
 					if (raycastHit.transform.name == "llave_unknow")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Cel_unknow = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_none());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_none = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_none());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_none = true;
 					}
 					if (raycastHit.transform.name == "llave_Reja_1")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Reja_1 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_reja_1());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_Reja_1 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_reja_1());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_Reja_1 = true;
 					}
 					if (raycastHit.transform.name == "llave_Reja_2")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Reja_2 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_reja_2());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_Reja_2 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_reja_2());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_Reja_2 = true;
 					}
 					if (raycastHit.transform.name == "llave_Room_4")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Room_4 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_room_4());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Room_4 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_room_4());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Room_4 = true;
 					}
 					if (raycastHit.transform.name == "llave_Room_2")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Room_2 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_room_2());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Room_2 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_room_2());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Room_2 = true;
 					}
 					if (raycastHit.transform.name == "llave_Room_3")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Room_3 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_room_3());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Room_3 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_room_3());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Room_3 = true;
 					}
 					if (raycastHit.transform.name == "llave_Room_2_floor")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Room_2_floor = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_room_2_floor());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Room_2_piso = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_room_2_floor());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Room_2_piso = true;
 					}
 					if (raycastHit.transform.name == "llave_Room_1")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Room_1 = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_room_1());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Room_1 = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_room_1());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Room_1 = true;
 					}
 					if (raycastHit.transform.name == "llave_Oficina")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 						Oficina = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaves.active = true;
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Itemllave_oficina());
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_Ofi = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaves.active = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Itemllave_oficina());
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_Ofi = true;
 					}
 					// The old key shows its own icon, llaveAnt, instead of the shared llaves icon.
 					if (raycastHit.transform.name == "llave_antigua")
@@ -504,49 +501,49 @@ public class Touch_col : MonoBehaviour
 						seleccionado = raycastHit.transform;
 						Antigua = true;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).ItemLlave_Antigua());
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).llaveAnt.active = true;
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).llave_anti = true;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().ItemLlave_Antigua());
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().llaveAnt.active = true;
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().llave_anti = true;
 					}
 					if (raycastHit.transform.name == "Botiquin")
 					{
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
-						StartCoroutine(((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Botiq());
-						((Items_Gir)GameObject.Find("Items_Girando").GetComponent<Items_Gir>()).Botik.active = true;
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Botiq = true;
-						((Audio_SFX)GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>()).keyon();
-						((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Botiq_Count = ((GUI_Menu_UI)GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>()).Botiq_Count + 1;
+						StartCoroutine(GameObject.Find("Textos").GetComponent<texto_1>().Botiq());
+						GameObject.Find("Items_Girando").GetComponent<Items_Gir>().Botik.active = true;
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Botiq = true;
+						GameObject.Find("Audio_Efects").GetComponent<Audio_SFX>().keyon();
+						GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Botiq_Count = GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Botiq_Count + 1;
 					}
 					// Any collider tagged Cerrada shows the closed-door text whatever its name is.
 					if (raycastHit.transform.tag == "Cerrada")
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Closed_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().Closed_Door();
 					}
 					// The picture and the phone only set texto_1 flags; nothing is destroyed or
 					// opened.
 					if (raycastHit.transform.name == "Cuadro_cris")
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).cuadro_cris = true;
+						GameObject.Find("Textos").GetComponent<texto_1>().cuadro_cris = true;
 					}
 					if (raycastHit.transform.name == "telefono")
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).telefono = true;
+						GameObject.Find("Textos").GetComponent<texto_1>().telefono = true;
 					}
 					if (raycastHit.transform.tag == "Quemado")
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).Quemado = true;
+						GameObject.Find("Textos").GetComponent<texto_1>().Quemado = true;
 					}
 					// Each BLQ_ blocker comes as a pair: without its key it shows the locked
 					// message, and with the key it shows the open message and is destroyed.
 					if (raycastHit.transform.name == "BLQ_Cel_325" && !Cel_325)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Cel_325" && Cel_325 == flag)
+					if (raycastHit.transform.name == "BLQ_Cel_325" && Cel_325 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						// Removing the blocker object clears it from the ray, so later taps reach
 						// the door behind it and hit its name test.
@@ -554,31 +551,31 @@ public class Touch_col : MonoBehaviour
 					}
 					if (raycastHit.transform.name == "BLQ_Cel_320" && !Cel_320)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Cel_320" && Cel_320 == flag)
+					if (raycastHit.transform.name == "BLQ_Cel_320" && Cel_320 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Rejilla_1" && !Reja_1)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Rejilla_1" && Reja_1 == flag)
+					if (raycastHit.transform.name == "BLQ_Rejilla_1" && Reja_1 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Rejilla_2" && !Reja_2)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Rejilla_2" && Reja_2 == flag)
+					if (raycastHit.transform.name == "BLQ_Rejilla_2" && Reja_2 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
@@ -586,73 +583,73 @@ public class Touch_col : MonoBehaviour
 					// sets.
 					if (raycastHit.transform.name == "BLQ_Cel_none" && !Cel_unknow)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Cel_none" && Cel_unknow == flag)
+					if (raycastHit.transform.name == "BLQ_Cel_none" && Cel_unknow == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Room_1" && !Room_1)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Room_1" && Room_1 == flag)
+					if (raycastHit.transform.name == "BLQ_Room_1" && Room_1 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Room_2" && !Room_2)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Room_2" && Room_2 == flag)
+					if (raycastHit.transform.name == "BLQ_Room_2" && Room_2 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Room_3" && !Room_3)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Room_3" && Room_3 == flag)
+					if (raycastHit.transform.name == "BLQ_Room_3" && Room_3 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Room_4" && !Room_4)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Room_4" && Room_4 == flag)
+					if (raycastHit.transform.name == "BLQ_Room_4" && Room_4 == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Room_2_floor" && !Room_2_floor)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
 					// The second-floor blocker and door check Room_2_floor, set by
 					// llave_Room_2_floor; the menu flag for it is Room_2_piso.
-					if (raycastHit.transform.name == "BLQ_Room_2_floor" && Room_2_floor == flag)
+					if (raycastHit.transform.name == "BLQ_Room_2_floor" && Room_2_floor == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
 					if (raycastHit.transform.name == "BLQ_Oficina" && !Oficina)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Open();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Open();
 					}
-					if (raycastHit.transform.name == "BLQ_Oficina" && Oficina == flag)
+					if (raycastHit.transform.name == "BLQ_Oficina" && Oficina == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
@@ -660,11 +657,11 @@ public class Touch_col : MonoBehaviour
 					// closed message while the lever is missing.
 					if (raycastHit.transform.name == "BLQ_bano" && !DoorPalanca)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).bano_closed();
+						GameObject.Find("Textos").GetComponent<texto_1>().bano_closed();
 					}
-					if (raycastHit.transform.name == "BLQ_bano" && DoorPalanca == flag)
+					if (raycastHit.transform.name == "BLQ_bano" && DoorPalanca == true)
 					{
-						((texto_1)GameObject.Find("Textos").GetComponent<texto_1>()).llave_Door();
+						GameObject.Find("Textos").GetComponent<texto_1>().llave_Door();
 						seleccionado = raycastHit.transform;
 						UnityEngine.Object.Destroy(seleccionado.transform.gameObject);
 					}
@@ -674,7 +671,7 @@ public class Touch_col : MonoBehaviour
 					{
 						Celda_330();
 					}
-					if (raycastHit.transform.name == "puerta_bano_3" && DoorPalanca == flag)
+					if (raycastHit.transform.name == "puerta_bano_3" && DoorPalanca == true)
 					{
 						Door_Palanca();
 					}
@@ -727,11 +724,11 @@ public class Touch_col : MonoBehaviour
 						Celda_327();
 					}
 					// Door_celda_325 needs Cel_325, which is set only when llave_325 is picked.
-					if (raycastHit.transform.name == "Door_celda_325" && Cel_325 == flag)
+					if (raycastHit.transform.name == "Door_celda_325" && Cel_325 == true)
 					{
 						Celda_325();
 					}
-					if (raycastHit.transform.name == "Door_celda_none" && Cel_unknow == flag)
+					if (raycastHit.transform.name == "Door_celda_none" && Cel_unknow == true)
 					{
 						Celda_none();
 					}
@@ -739,7 +736,7 @@ public class Touch_col : MonoBehaviour
 					{
 						Celda_326();
 					}
-					if (raycastHit.transform.name == "Door_celda_320" && Cel_320 == flag)
+					if (raycastHit.transform.name == "Door_celda_320" && Cel_320 == true)
 					{
 						Celda_320();
 					}
@@ -755,25 +752,25 @@ public class Touch_col : MonoBehaviour
 					{
 						Celda_331();
 					}
-					if (raycastHit.transform.name == "Puerta_rejas1" && Reja_1 == flag)
+					if (raycastHit.transform.name == "Puerta_rejas1" && Reja_1 == true)
 					{
 						Puerta_rejas1();
 					}
-					if (raycastHit.transform.name == "Puerta_rejas2" && Reja_2 == flag)
+					if (raycastHit.transform.name == "Puerta_rejas2" && Reja_2 == true)
 					{
 						Puerta_rejas2();
 					}
 					// Both halves of the large door are gated by the same Oficina key flag, so
 					// each half opens on its own tap once the key is held.
-					if (raycastHit.transform.name == "Puerta_grandeR" && Oficina == flag)
+					if (raycastHit.transform.name == "Puerta_grandeR" && Oficina == true)
 					{
 						Puerta_BigR();
 					}
-					if (raycastHit.transform.name == "Puerta_grandeL" && Oficina == flag)
+					if (raycastHit.transform.name == "Puerta_grandeL" && Oficina == true)
 					{
 						Puerta_BigL();
 					}
-					if (raycastHit.transform.name == "Door_Room_2" && Room_2 == flag)
+					if (raycastHit.transform.name == "Door_Room_2" && Room_2 == true)
 					{
 						Door_Room_2();
 					}
@@ -782,23 +779,23 @@ public class Touch_col : MonoBehaviour
 					{
 						Door_Pasillo();
 					}
-					if (raycastHit.transform.name == "Door_Room_1" && Room_1 == flag)
+					if (raycastHit.transform.name == "Door_Room_1" && Room_1 == true)
 					{
 						Door_Room_1();
 					}
-					if (raycastHit.transform.name == "puerta_bano_3" && DoorPalanca == flag)
+					if (raycastHit.transform.name == "puerta_bano_3" && DoorPalanca == true)
 					{
 						Door_Palanca();
 					}
-					if (raycastHit.transform.name == "Door_2_floor" && Room_2_floor == flag)
+					if (raycastHit.transform.name == "Door_2_floor" && Room_2_floor == true)
 					{
 						Door_2_floor();
 					}
-					if (raycastHit.transform.name == "Door_Room_4" && Room_4 == flag)
+					if (raycastHit.transform.name == "Door_Room_4" && Room_4 == true)
 					{
 						Door_Room_4();
 					}
-					if (raycastHit.transform.name == "Door_Room_3" && Room_3 == flag)
+					if (raycastHit.transform.name == "Door_Room_3" && Room_3 == true)
 					{
 						Door_Room_3();
 					}
