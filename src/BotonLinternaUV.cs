@@ -22,18 +22,15 @@ public class BotonLinternaUV : MonoBehaviour {
 		defaultRect = gui.pixelInset;
 		defaultRect.x += transform.position.x*Screen.width;
        	defaultRect.y += transform.position.y*Screen.height;
-		float Alf = 0.6f; 
 		Color color = gui.color;
-		color.a = Alf;
+		color.a = 0.6f;
 		gui.color = color;
 		// Zeroing x and y leaves the button's placement to pixelInset alone.
-		float x = 0;
 		Vector3 pos = transform.position;
-		pos.x = x;
+		pos.x = 0;
 		transform.position = pos;
-		float z = 0;
 		pos = transform.position;
-		pos.y = z;
+		pos.y = 0;
 		transform.position = pos;
 		}
 		
@@ -59,9 +56,8 @@ public class BotonLinternaUV : MonoBehaviour {
 			// is active.
 			if(Ligth.active == true) ((BotonLinterna)GameObject.Find("LinternaButton").GetComponent(typeof(BotonLinterna))).activa=false;
 				ONoff.audio.Play ();	
-						float Alf = 1.2f; 
 						Color color = gui.color;
-						color.a = Alf;
+						color.a = 1.2f;
 						gui.color = color;
 						activa = false; 
 						GameObject.FindWithTag("Horas").renderer.enabled =false;
@@ -70,9 +66,8 @@ public class BotonLinternaUV : MonoBehaviour {
 		
 			if(Ligth.active == true) ((BotonLinterna)GameObject.Find("LinternaButton").GetComponent(typeof(BotonLinterna))).activa=false;
 			ONoff.audio.Play ();
-			float Alf  = 0.8f; 
 			Color color = gui.color;
-			color.a = Alf;
+			color.a = 0.8f;
 			gui.color = color;
 			activa=true;
 				
@@ -82,9 +77,8 @@ public class BotonLinternaUV : MonoBehaviour {
 		} else 	
 		
 		if (touch.phase == TouchPhase.Ended) {
-			float Alf  = 0.2f; 
 			Color color = gui.color;
-			color.a = Alf;
+			color.a = 0.2f;
 			gui.color = color;
 		}
 		}

@@ -32,13 +32,13 @@ public class DoorBano : MonoBehaviour {
 	}
 	
 	 public void PlayOpen () {
-		((AudioSource)GetComponent(typeof(AudioSource))).audio.clip = Open_Door1_C;
+		GetComponent(typeof(AudioSource)).audio.clip = Open_Door1_C;
     	audio.Play ();
     	
     }
 
     public void PlayClose () {
-    	((AudioSource)GetComponent(typeof(AudioSource))).audio.clip = Close_Door1_C;
+    	GetComponent(typeof(AudioSource)).audio.clip = Close_Door1_C;
     	audio.Play ();
     	
     }

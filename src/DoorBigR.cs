@@ -33,13 +33,13 @@ public class DoorBigR : MonoBehaviour {
 	 /// Both sounds share one AudioSource, so a new sound replaces one still playing.
 	 /// </summary>
 	 public void PlayOpen () {
-		((AudioSource)GetComponent(typeof(AudioSource))).audio.clip = Open_Door1_C;
+		GetComponent(typeof(AudioSource)).audio.clip = Open_Door1_C;
     	audio.Play ();
     	
     }
 
     public void PlayClose () {
-    	((AudioSource)GetComponent(typeof(AudioSource))).audio.clip = Close_Door1_C;
+    	GetComponent(typeof(AudioSource)).audio.clip = Close_Door1_C;
     	audio.Play ();
     	
     }

@@ -33,13 +33,13 @@ public class Doorreja : MonoBehaviour {
 	 /// One shared AudioSource: playing a new clip cuts off any sound still playing.
 	 /// </summary>
 	 public void PlayOpen () {
-		((AudioSource)GetComponent(typeof(AudioSource))).audio.clip = Open_Door1_C;
+		GetComponent(typeof(AudioSource)).audio.clip = Open_Door1_C;
     	audio.Play ();
     	
     }
 
     public void PlayClose () {
-    	((AudioSource)GetComponent(typeof(AudioSource))).audio.clip = Close_Door1_C;
+    	GetComponent(typeof(AudioSource)).audio.clip = Close_Door1_C;
     	audio.Play ();
     	
     }
