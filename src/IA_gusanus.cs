@@ -51,8 +51,8 @@ public class IA_gusanus : MonoBehaviour {
 	
 		if ( distance < LineaAtaque){
 	
-	Quaternion Target2 = Quaternion.LookRotation(Jugador.position - transform.position);
-		               myTransform.rotation = Quaternion.Slerp(transform.rotation, Target2, Time.deltaTime * GirarEnemigo );
+	Quaternion Target = Quaternion.LookRotation(Jugador.position - transform.position);
+		               myTransform.rotation = Quaternion.Slerp(transform.rotation, Target, Time.deltaTime * GirarEnemigo );
 	
 	}
 	

@@ -22,9 +22,9 @@ public class IA_gusanus_ani : MonoBehaviour {
 	/// The idle clip plays from the start, before any distance check.
 	/// </summary>
 	void Awake () {
-	AudioSource MyTransformSource = GetComponent<AudioSource>();
-	MyTransformSource.clip = Gusanus_Idle_Clip;
-	MyTransformSource.Play();
+	AudioSource MyAudioSource = GetComponent<AudioSource>();
+	MyAudioSource.clip = Gusanus_Idle_Clip;
+	MyAudioSource.Play();
 	
 	// Walk plays at 3.3 times speed and attack at 1.5 times.
 	animation["Gusanus_Walk"].speed = 3.3f;
@@ -39,14 +39,14 @@ public class IA_gusanus_ani : MonoBehaviour {
 	// animation, not every frame.
 	if (animation.IsPlaying("Gusanus_Atack") == false){
 	animation.CrossFade("Gusanus_Atack");
-	AudioSource MyTransformSource = GetComponent<AudioSource>();
-	MyTransformSource.clip = Gusanus_Attack;
+	AudioSource MyAudioSource = GetComponent<AudioSource>();
+	MyAudioSource.clip = Gusanus_Attack;
 	
 	// Daño por ataque
 	GameObject.Find("GUI_Menu").GetComponent<GUI_Menu_UI>().Dps_Gusanus();
 	
-	MyTransformSource.Pause();
-	MyTransformSource.Play();
+	MyAudioSource.Pause();
+	MyAudioSource.Play();
 	                      }
 	
 	
@@ -80,12 +80,12 @@ public class IA_gusanus_ani : MonoBehaviour {
 	
 	 if ( distance <= LineaBusqueda && distance >= LineaAtaque && animation.IsPlaying("Gusanus_Atack") == false){
 	animation.CrossFade ("Gusanus_Walk");
-	AudioSource MyTransformSource = GetComponent<AudioSource>();
+	AudioSource MyAudioSource = GetComponent<AudioSource>();
 	// The steps start only when the clip changes, so they play through instead of restarting each frame.
-	if (MyTransformSource.clip != Gusanus_pasos2){
-	MyTransformSource.clip = Gusanus_pasos2;
-	MyTransformSource.Pause();
-	MyTransformSource.Play();
+	if (MyAudioSource.clip != Gusanus_pasos2){
+	MyAudioSource.clip = Gusanus_pasos2;
+	MyAudioSource.Pause();
+	MyAudioSource.Play();
 	}
 	
 	
@@ -102,13 +102,13 @@ public class IA_gusanus_ani : MonoBehaviour {
 	if ( distance > LineaBusqueda )
 	{
 	
-	AudioSource MyTransformSource2 = GetComponent<AudioSource>();
+	AudioSource MyAudioSource = GetComponent<AudioSource>();
 	animation.CrossFade ("Gusanus_Idle");
 	// As with the steps, the idle sound starts only when the clip changes.
-	if (MyTransformSource2.clip != Gusanus_Idle_Clip){
-	MyTransformSource2.clip = Gusanus_Idle_Clip;
-	MyTransformSource2.Pause();
-	MyTransformSource2.Play();
+	if (MyAudioSource.clip != Gusanus_Idle_Clip){
+	MyAudioSource.clip = Gusanus_Idle_Clip;
+	MyAudioSource.Pause();
+	MyAudioSource.Play();
 	}
 	}
 	}

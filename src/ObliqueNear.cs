@@ -33,13 +33,13 @@ public class ObliqueNear : MonoBehaviour {
 	    Vector3 planePos = worldToCamMatrix.MultiplyPoint( plane.position );
 	    // The plane passes through plane.position with a world-down normal; the plane's own
 	    // rotation is ignored.
-	    Vector3 planeRot = worldToCamMatrix.MultiplyVector( -Vector3.up);
+	    Vector3 planeNormal = worldToCamMatrix.MultiplyVector( -Vector3.up);
 	 
 	    // The normal of the plane.
-	    planeRot.Normalize();
+	    planeNormal.Normalize();
 	 
-	    Vector4 cameraSpacePlane = planeRot;
-	 	cameraSpacePlane.w = -Vector3.Dot(planeRot,planePos);
+	    Vector4 cameraSpacePlane = planeNormal;
+	 	cameraSpacePlane.w = -Vector3.Dot(planeNormal,planePos);
 	 
 	    camera.projectionMatrix = CalculateObliqueMatrix(projMatrix, cameraSpacePlane);
 
