@@ -1,4 +1,4 @@
-// Builds the two levels in code, as the editor's scenes hold them (shared/SCENE.md): the names,
+// Builds the two levels in code, as the editor's scenes hold them: the names,
 // tags, components and field values that the scripts look up. Art and sound are blank assets named
 // after the fields they fill.
 using System;

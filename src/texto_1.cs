@@ -810,7 +810,7 @@ public class texto_1 : MonoBehaviour {
 			GUI.Box (new Rect (Screen.width /2 - 75 , Screen.height - 100, 200,42), "The time you must have, to solve the puzzle");
 		}
 		}
-	}//#6 Fun OnGUI
+	}
 	
 	public void Update()
 	{
@@ -829,4 +829,4 @@ public class texto_1 : MonoBehaviour {
 		  }
 		}
 	}
-}//#11 Fin del script
+}

@@ -1,5 +1,5 @@
-// One test a job of shared/JOBS.md, through the levels as the example builds them, and tests of the
-// rules that the jobs rest on.
+// One test for each thing the game does, through the levels as the example builds them, and tests
+// of the rules that these rest on.
 using System.Linq;
 using UnityEngine;
 using Xunit;
