@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class Bloqueo_Final : MonoBehaviour
 {
-    public System.Int32 Documentos;
+    public int Documentos;
     
     /// <summary>
     /// Below 4 documents the player gets the blocking message and the barrier stays; at exactly 4

@@ -8,16 +8,16 @@ using UnityEngine;
 [Serializable]
 public class Pla_Act_ene : MonoBehaviour
 {
-    public System.Boolean Espec_1;
-    public System.Boolean DR_1;
-    public System.Boolean DR_2;
-    public System.Boolean DR_3;
-    public System.Boolean DR_5;
-    public System.Boolean DR_6;
-    public System.Boolean Espec_2;
-    public System.Boolean Espec_3;
-    public System.Boolean Celder;
-    public System.Boolean Espec_4;
+    public bool Espec_1;
+    public bool DR_1;
+    public bool DR_2;
+    public bool DR_3;
+    public bool DR_5;
+    public bool DR_6;
+    public bool Espec_2;
+    public bool Espec_3;
+    public bool Celder;
+    public bool Espec_4;
     
     /// <summary>
     /// Each check below runs independently, so one collider can match at most one name, and a spawn
